@@ -279,7 +279,7 @@ namespace ElectronPackager
         {
             InstallCnpm();
 
-            string cmdstr = "cnpm install electron -g";
+            string cmdstr = "cnpm install -g electron";
             if (!string.IsNullOrWhiteSpace(v))
             {
                 cmdstr += "@" + v;
