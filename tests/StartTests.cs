@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,6 +19,17 @@ namespace ElectronPackager.Tests
             Assert.EndsWith(" v1.1", Form.Text);
             Assert.StartsWith("欢迎使用Electron打包助手 v1.1\n", Get<TextBox>("info").Text);
             Assert.True(long.Parse(File.ReadAllText(stamp)) > 0);
+        }
+
+        [Fact]
+        public void FirstLaunchThreeDaysAgoSetsIsShowAndKeepsTheStamp()
+        {
+            string stamp = Path.Combine(Application.StartupPath, "appv.dat");
+            string firstLaunch = DateTimeOffset.UtcNow.AddDays(-3).AddMinutes(-1).ToUnixTimeMilliseconds().ToString();
+            File.WriteAllText(stamp, firstLaunch);
+            ShowMainWindow();
+            Assert.True(Form1.isShow);
+            Assert.Equal(firstLaunch, File.ReadAllText(stamp));
         }
 
         [Fact]
