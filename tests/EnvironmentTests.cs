@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,7 +29,7 @@ namespace ElectronPackager.Tests
         public void MissingToolsLeaveInstallOpenAndPackingLocked()
         {
             ShowMainWindow();
-            foreach (string row in new[] { "electron", "ep", "epack", "easar" })
+            foreach (string row in Rows)
             {
                 Assert.Equal("", Get<TextBox>(row + "_v").Text);
                 Assert.True(Get<Button>(row + "_install").Enabled);
@@ -57,12 +58,11 @@ namespace ElectronPackager.Tests
         {
             ShowMainWindow();
             Get<TextBox>("electron_v").Text = "1.4.13";
-            foreach (string row in new[] { "electron", "ep", "epack", "easar" })
+            foreach (string row in Rows)
             {
                 Get<Button>(row + "_install").PerformClick();
             }
-            Until(() => !Get<Button>("easar_install").Enabled
-                && !Get<Button>("epack_install").Enabled && !Get<Button>("ep_install").Enabled && !Get<Button>("electron_install").Enabled);
+            Until(() => Rows.All(row => !Get<Button>(row + "_install").Enabled));
             Assert.Equal("1.4.13", Get<TextBox>("electron_v").Text);
             foreach (string row in new[] { "ep", "epack", "easar" })
             {
@@ -80,17 +80,16 @@ namespace ElectronPackager.Tests
             Directory.CreateDirectory(folders[4]);
             Directory.CreateDirectory(folders[5]);
             ShowMainWindow();
-            foreach (string row in new[] { "electron", "ep", "epack", "easar" })
+            foreach (string row in Rows)
             {
                 Get<Button>(row + "_del").PerformClick();
             }
-            Until(() => Get<Button>("electron_install").Enabled && Get<Button>("ep_install").Enabled
-                && Get<Button>("epack_install").Enabled && Get<Button>("easar_install").Enabled);
+            Until(() => Rows.All(row => Get<Button>(row + "_install").Enabled));
             foreach (string dir in folders)
             {
                 Assert.False(Directory.Exists(dir), dir);
             }
-            foreach (string row in new[] { "electron", "ep", "epack", "easar" })
+            foreach (string row in Rows)
             {
                 Assert.Equal("", Get<TextBox>(row + "_v").Text);
                 Assert.False(Get<Button>(row + "_del").Enabled);

@@ -16,6 +16,11 @@ namespace ElectronPackager.Tests
         protected readonly string AppData = Path.Combine(Path.GetTempPath(), "ep-test-" + Guid.NewGuid().ToString("N"));
         protected Form1 Form;
 
+        /// <summary>
+        /// The name prefixes of the four npm tool rows of the main window.
+        /// </summary>
+        protected static readonly string[] Rows = { "electron", "ep", "epack", "easar" };
+
         protected FormTest()
         {
             Directory.CreateDirectory(AppData);
