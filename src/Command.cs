@@ -29,10 +29,11 @@ namespace ElectronPackager
             //向标准输入写入要执行的命令。这里使用&是批处理命令的符号，表示前面一个命令不管是否执行成功都执行后面(exit)命令，如果不执行exit命令，后面调用ReadToEnd()方法会假死
             //同类的符号还有&&和||前者表示必须前一个命令执行成功才会执行后面的命令，后者表示必须前一个命令执行失败才会执行后面的命令
             //获取cmd窗口的输出信息
+            // Stderr is read alongside stdout, so a command that writes a lot to either can't
+            // stall on a full pipe.
+            var error = p.StandardError.ReadToEndAsync();
             cmdr.result = p.StandardOutput.ReadToEnd();
-            // Stdout is read fully before stderr; a command that writes a lot to stderr first can
-            // stall both processes on a full pipe.
-            cmdr.error = p.StandardError.ReadToEnd();
+            cmdr.error = error.Result;
 
             p.WaitForExit();//等待程序执行完退出进程
             p.Close();

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -95,6 +96,14 @@ namespace ElectronPackager.Tests
             Assert.False(new CmdResult { cmd = cmd, result = cmd + "\nv20.0.0\n" }.isSuccess());
             Assert.True(new CmdResult { cmd = cmd, result = "banner\n\n/x>" + cmd + "\n", error = "not found" }.isFailed());
             Assert.False(new CmdResult { cmd = cmd, result = "banner\n\n/x>" + cmd + "\nv20.0.0\n", error = "warn" }.isFailed());
+        }
+
+        [Fact]
+        public async Task CommandReturnsWhenItsErrorOutputFillsThePipe()
+        {
+            Task<CmdResult> run = Task.Run(() => Command.run("node -e \"process.stderr.write('x'.repeat(100000))\""));
+            Assert.Same(run, await Task.WhenAny(run, Task.Delay(60000)));
+            Assert.Equal(100000, (await run).error.Length);
         }
     }
 }
