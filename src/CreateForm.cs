@@ -34,10 +34,17 @@ namespace ElectronPackager
             {
                 CmdResult cr = Command.run("electron-packager -help");
                 
-                this.help.BeginInvoke(new MethodInvoker(() =>
+                try
                 {
-                    help.Text = cr.result + "\n" + cr.error;
-                }));
+                    this.help.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        help.Text = cr.result + "\n" + cr.error;
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The dialog was closed before the help came, so there is nothing to show it in.
+                }
             });
         }
     }
