@@ -182,7 +182,7 @@ namespace ElectronPackager
         /// Reads the version straight from the global npm package.json instead of running a
         /// command; returns null if the folder or the "version" key is missing.
         /// </summary>
-        public string CheckElectionPrebuilt()
+        public string CheckElectronPrebuilt()
         {
             form.addInfo("检测 electron-prebuilt -->\n");
             string apppath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -204,7 +204,7 @@ namespace ElectronPackager
             return null;
         }
 
-        public string CheckElectionPackager()
+        public string CheckElectronPackager()
         {
             form.addInfo("检测 electron-packager -->\n");
             string apppath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -275,7 +275,7 @@ namespace ElectronPackager
             }
         }
 
-        public string InstallElection(string v)
+        public string InstallElectron(string v)
         {
             InstallCnpm();
 
@@ -301,7 +301,7 @@ namespace ElectronPackager
             return null;
         }
 
-        public string installElectionPrebuilt(string v)
+        public string installElectronPrebuilt(string v)
         {
             InstallCnpm();
 
@@ -319,7 +319,7 @@ namespace ElectronPackager
             else if (cr.isSuccess())
             {
                 form.addInfo(cr.result + "\nelectron-prebuilt 安装成功.\n");
-                return CheckElectionPrebuilt();
+                return CheckElectronPrebuilt();
             }
 
             return null;
@@ -343,7 +343,7 @@ namespace ElectronPackager
             else if (cr.isSuccess())
             {
                 form.addInfo(cr.result + "\nelectron-packager 安装成功.\n");
-                return CheckElectionPackager();
+                return CheckElectronPackager();
             }
 
             return null;

@@ -69,7 +69,7 @@ namespace ElectronPackager
             this.nodejs_pic = new System.Windows.Forms.PictureBox();
             this.label3 = new System.Windows.Forms.Label();
             this.electron_install = new System.Windows.Forms.Button();
-            this.election_pic = new System.Windows.Forms.PictureBox();
+            this.electron_pic = new System.Windows.Forms.PictureBox();
             this.create_exe = new System.Windows.Forms.Button();
             this.recheck = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
@@ -78,7 +78,7 @@ namespace ElectronPackager
             ((System.ComponentModel.ISupportInitialize)(this.epack_pic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ep_pic)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nodejs_pic)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.election_pic)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.electron_pic)).BeginInit();
             this.SuspendLayout();
             // 
             // start_pack
@@ -180,7 +180,7 @@ namespace ElectronPackager
             this.groupBox1.Controls.Add(this.label3);
             this.groupBox1.Controls.Add(this.electron_install);
             this.groupBox1.Controls.Add(this.label2);
-            this.groupBox1.Controls.Add(this.election_pic);
+            this.groupBox1.Controls.Add(this.electron_pic);
             this.groupBox1.Location = new System.Drawing.Point(14, 39);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(615, 277);
@@ -519,15 +519,15 @@ namespace ElectronPackager
             this.electron_install.UseVisualStyleBackColor = true;
             this.electron_install.Click += new System.EventHandler(this.electron_install_Click);
             // 
-            // election_pic
+            // electron_pic
             // 
-            this.election_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
-            this.election_pic.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.election_pic.Location = new System.Drawing.Point(25, 76);
-            this.election_pic.Name = "election_pic";
-            this.election_pic.Size = new System.Drawing.Size(16, 16);
-            this.election_pic.TabIndex = 7;
-            this.election_pic.TabStop = false;
+            this.electron_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
+            this.electron_pic.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.electron_pic.Location = new System.Drawing.Point(25, 76);
+            this.electron_pic.Name = "electron_pic";
+            this.electron_pic.Size = new System.Drawing.Size(16, 16);
+            this.electron_pic.TabIndex = 7;
+            this.electron_pic.TabStop = false;
             // 
             // create_exe
             // 
@@ -593,7 +593,7 @@ namespace ElectronPackager
             ((System.ComponentModel.ISupportInitialize)(this.epack_pic)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ep_pic)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nodejs_pic)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.election_pic)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.electron_pic)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -608,7 +608,7 @@ namespace ElectronPackager
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.PictureBox election_pic;
+        private System.Windows.Forms.PictureBox electron_pic;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button electron_install;

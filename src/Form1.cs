@@ -158,25 +158,25 @@ namespace ElectronPackager
                 eleVer = utils.CheckElectron();
                 if (eleVer != null)
                 {
-                    this.election_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px2;
+                    this.electron_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px2;
                     this.electron_v.Text = eleVer;
                     this.electron_install.Enabled = false;
                     this.electron_del.Enabled = true;
                 }
                 else
                 {
-                    this.election_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
+                    this.electron_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
                     this.electron_v.Text = "";
                     this.electron_install.Enabled = true;
                     this.electron_del.Enabled = false;
                     all--;
                 }
-                //检测 election-prebuilt
-                string electionprebuiltv = utils.CheckElectionPrebuilt();
-                if (electionprebuiltv != null)
+                //检测 electron-prebuilt
+                string electronprebuiltv = utils.CheckElectronPrebuilt();
+                if (electronprebuiltv != null)
                 {
                     this.ep_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px2;
-                    this.ep_v.Text = electionprebuiltv;
+                    this.ep_v.Text = electronprebuiltv;
                     this.ep_install.Enabled = false;
                     this.ep_del.Enabled = true;
                 }
@@ -188,12 +188,12 @@ namespace ElectronPackager
                     this.ep_del.Enabled = false;
                     all--;
                 }
-                //检测 election-packager
-                string electionpackagerv = utils.CheckElectionPackager();
-                if (electionpackagerv != null)
+                //检测 electron-packager
+                string electronpackagerv = utils.CheckElectronPackager();
+                if (electronpackagerv != null)
                 {
                     this.epack_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px2;
-                    this.epack_v.Text = electionpackagerv;
+                    this.epack_v.Text = electronpackagerv;
                     this.epack_install.Enabled = false;
                     this.epack_del.Enabled = true;
                 }
@@ -247,18 +247,18 @@ namespace ElectronPackager
                     electron_install.Enabled = false;
                     // Passes the current contents of the version box, which the user can edit. The
                     // result also replaces the static version used for the EXE build.
-                    eleVer = utils.InstallElection(electron_v.Text);
+                    eleVer = utils.InstallElectron(electron_v.Text);
                     electron_install.Text = "安装";
                     if (eleVer != null)
                     {
-                        this.election_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px2;
+                        this.electron_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px2;
                         this.electron_v.Text = eleVer;
                         this.electron_install.Enabled = false;
                         this.electron_del.Enabled = true;
                     }
                     else
                     {
-                        this.election_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
+                        this.electron_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
                         this.electron_v.Text = "";
                         this.electron_install.Enabled = true;
                         this.electron_del.Enabled = false;
@@ -275,7 +275,7 @@ namespace ElectronPackager
                 {
                     ep_install.Text = "安装中";
                     ep_install.Enabled = false;
-                    string epv = utils.installElectionPrebuilt(ep_v.Text);
+                    string epv = utils.installElectronPrebuilt(ep_v.Text);
                     ep_install.Text = "安装";
                     if (epv != null)
                     {
@@ -385,7 +385,7 @@ namespace ElectronPackager
                         {
                             direction.Delete(true);
                         }
-                        this.election_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
+                        this.electron_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
                         this.electron_v.Text = "";
                         this.electron_install.Enabled = true;
                         this.electron_del.Enabled = false;
