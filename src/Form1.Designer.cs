@@ -45,7 +45,7 @@ namespace ElectronPackager
             this.easar_v = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
             this.easar_install = new System.Windows.Forms.Button();
-            this.ddqd12 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
             this.easar_pic = new System.Windows.Forms.PictureBox();
             this.label11 = new System.Windows.Forms.Label();
             this.epack_v = new System.Windows.Forms.TextBox();
@@ -155,7 +155,7 @@ namespace ElectronPackager
             this.groupBox1.Controls.Add(this.easar_v);
             this.groupBox1.Controls.Add(this.label15);
             this.groupBox1.Controls.Add(this.easar_install);
-            this.groupBox1.Controls.Add(this.ddqd12);
+            this.groupBox1.Controls.Add(this.label16);
             this.groupBox1.Controls.Add(this.easar_pic);
             this.groupBox1.Controls.Add(this.label11);
             this.groupBox1.Controls.Add(this.epack_v);
@@ -283,15 +283,15 @@ namespace ElectronPackager
             this.easar_install.UseVisualStyleBackColor = true;
             this.easar_install.Click += new System.EventHandler(this.easar_install_Click);
             // 
-            // ddqd12
+            // label16
             // 
-            this.ddqd12.AutoSize = true;
-            this.ddqd12.Font = new System.Drawing.Font("宋体", 11F);
-            this.ddqd12.Location = new System.Drawing.Point(46, 225);
-            this.ddqd12.Name = "ddqd12";
-            this.ddqd12.Size = new System.Drawing.Size(171, 15);
-            this.ddqd12.TabIndex = 31;
-            this.ddqd12.Text = "是否安装Electron-asar";
+            this.label16.AutoSize = true;
+            this.label16.Font = new System.Drawing.Font("宋体", 11F);
+            this.label16.Location = new System.Drawing.Point(46, 225);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(171, 15);
+            this.label16.TabIndex = 31;
+            this.label16.Text = "是否安装Electron-asar";
             // 
             // easar_pic
             // 
@@ -636,7 +636,7 @@ namespace ElectronPackager
         private System.Windows.Forms.TextBox easar_v;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Button easar_install;
-        private System.Windows.Forms.Label ddqd12;
+        private System.Windows.Forms.Label label16;
         private System.Windows.Forms.PictureBox easar_pic;
         private System.Windows.Forms.Button create_exe;
         private System.Windows.Forms.Button easar_del;
