@@ -92,7 +92,7 @@ namespace ElectronPackager
             this.start_pack.TabIndex = 0;
             this.start_pack.Text = "① 开始打包";
             this.start_pack.UseVisualStyleBackColor = true;
-            this.start_pack.Click += new System.EventHandler(this.button1_Click);
+            this.start_pack.Click += new System.EventHandler(this.start_pack_Click);
             // 
             // info
             // 
@@ -563,7 +563,7 @@ namespace ElectronPackager
             this.button1.Size = new System.Drawing.Size(24, 24);
             this.button1.TabIndex = 12;
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // Form1
             // 

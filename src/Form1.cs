@@ -19,7 +19,7 @@ namespace ElectronPackager
         private static string appName = "ElectronPackager";
         private static AppUtils utils = null;
         public static bool isShow = false;
-        private void button1_Click(object sender, EventArgs e)
+        private void start_pack_Click(object sender, EventArgs e)
         {
             string appPath = textBox1.Text;
             // Empty or very short paths are rejected here, before the busy flag is set, so an
@@ -553,7 +553,7 @@ namespace ElectronPackager
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             HelpForm help = new HelpForm();
             help.Show(this);
