@@ -366,24 +366,24 @@ namespace ElectronPackager
                         // Electron cache, the ElectronPackager cache and the global npm module. A
                         // missing folder is skipped. If one delete throws, the folders already
                         // removed stay removed and the status row is not reset.
-                        var prev = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                        var eleCacheDir = prev + "\\Electron";
-                        DirectoryInfo direction = new DirectoryInfo(eleCacheDir);
-                        if (direction.Exists == true)
+                        var apppath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                        var path = apppath + "\\Electron";
+                        DirectoryInfo di = new DirectoryInfo(path);
+                        if (di.Exists == true)
                         {
-                            direction.Delete(true);
+                            di.Delete(true);
                         }
-                        eleCacheDir = prev + "\\ElectronPackager";
-                        direction = new DirectoryInfo(eleCacheDir);
-                        if (direction.Exists == true)
+                        path = apppath + "\\ElectronPackager";
+                        di = new DirectoryInfo(path);
+                        if (di.Exists == true)
                         {
-                            direction.Delete(true);
+                            di.Delete(true);
                         }
-                        eleCacheDir = prev + "\\npm\\node_modules\\electron";
-                        direction = new DirectoryInfo(eleCacheDir);
-                        if (direction.Exists == true)
+                        path = apppath + "\\npm\\node_modules\\electron";
+                        di = new DirectoryInfo(path);
+                        if (di.Exists == true)
                         {
-                            direction.Delete(true);
+                            di.Delete(true);
                         }
                         this.electron_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
                         this.electron_v.Text = "";
@@ -408,17 +408,17 @@ namespace ElectronPackager
                 {
                     ep_del.Text = "卸载中";
                     ep_del.Enabled = false;
-                    var prev = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                    var apppath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                     try
                     {
                         // Only the global npm module folder is removed. On failure, that parent
                         // folder is opened so the user can delete it by hand.
-                        var eleCacheDir = prev + "\\npm\\node_modules\\electron-prebuilt";
+                        var path = apppath + "\\npm\\node_modules\\electron-prebuilt";
                         addInfo("开始卸载 election-prebuilt");
-                        DirectoryInfo direction = new DirectoryInfo(eleCacheDir);
-                        if (direction.Exists == true)
+                        DirectoryInfo di = new DirectoryInfo(path);
+                        if (di.Exists == true)
                         {
-                            direction.Delete(true);
+                            di.Delete(true);
                         }
                         this.ep_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
                         this.ep_v.Text = "";
@@ -429,7 +429,7 @@ namespace ElectronPackager
                     {
                         addInfo("卸载 election-prebuilt 失败：" + ex.Message);
                         MessageBox.Show(this, "卸载失败：" + ex.Message + "\n请手动删除目录即可");
-                        Process.Start(prev + "\\npm\\node_modules\\");
+                        Process.Start(apppath + "\\npm\\node_modules\\");
                     }
                     ep_del.Text = "卸载";
                 }));
@@ -444,15 +444,15 @@ namespace ElectronPackager
                 {
                     epack_del.Text = "卸载中";
                     epack_del.Enabled = false;
-                    var prev = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                    var apppath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                     try
                     {
                         addInfo("开始卸载 electron-packager");
-                        var eleCacheDir = prev + "\\npm\\node_modules\\electron-packager";
-                        DirectoryInfo direction = new DirectoryInfo(eleCacheDir);
-                        if (direction.Exists == true)
+                        var path = apppath + "\\npm\\node_modules\\electron-packager";
+                        DirectoryInfo di = new DirectoryInfo(path);
+                        if (di.Exists == true)
                         {
-                            direction.Delete(true);
+                            di.Delete(true);
                         }
                         this.epack_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
                         this.epack_v.Text = "";
@@ -463,7 +463,7 @@ namespace ElectronPackager
                     {
                         addInfo("卸载 electron-packager 失败：" + ex.Message);
                         MessageBox.Show(this, "卸载失败：" + ex.Message + "\n请手动删除目录即可");
-                        Process.Start(prev + "\\npm\\node_modules\\");
+                        Process.Start(apppath + "\\npm\\node_modules\\");
                     }
                     epack_del.Text = "卸载";
                 }));
@@ -478,15 +478,15 @@ namespace ElectronPackager
                 {
                     easar_del.Text = "卸载中";
                     easar_del.Enabled = false;
-                    var prev = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                    var apppath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                     try
                     {
                         addInfo("开始卸载 asar");
-                        var eleCacheDir = prev + "\\npm\\node_modules\\asar";
-                        DirectoryInfo direction = new DirectoryInfo(eleCacheDir);
-                        if (direction.Exists == true)
+                        var path = apppath + "\\npm\\node_modules\\asar";
+                        DirectoryInfo di = new DirectoryInfo(path);
+                        if (di.Exists == true)
                         {
-                            direction.Delete(true);
+                            di.Delete(true);
                         }
                         this.easar_pic.BackgroundImage = ElectronPackager.Properties.Resources.Circle_72px0;
                         this.easar_v.Text = "";
@@ -497,7 +497,7 @@ namespace ElectronPackager
                     {
                         addInfo("卸载 asar 失败：" + ex.Message);
                         MessageBox.Show(this, "卸载失败：" + ex.Message + "\n请手动删除目录即可");
-                        Process.Start(prev + "\\npm\\node_modules\\");
+                        Process.Start(apppath + "\\npm\\node_modules\\");
                     }
                     easar_del.Text = "卸载";
                 }));
