@@ -84,8 +84,7 @@ namespace ElectronPackager
             var dr = folderBrowserDialog1.ShowDialog();
             if (dr == DialogResult.OK)//如果按了OK
             {
-                string text = folderBrowserDialog1.SelectedPath;
-                textBox1.Text = text;
+                textBox1.Text = folderBrowserDialog1.SelectedPath;
             }
         }
 
